@@ -44,9 +44,8 @@ public class BackAndForthMover : MonoBehaviour {
 		if (other.gameObject.layer == 9) {
 			audio.Play();
 			// Takes over only the X velocity of the layer 9 body; Y and Z keep their own values.
-			float tra = other.gameObject.rigidbody.velocity.x;
 			Vector3 temp = rigidbody.velocity;
-			temp.x = tra;
+			temp.x = other.gameObject.rigidbody.velocity.x;
 			rigidbody.velocity = temp;
 		}
 
