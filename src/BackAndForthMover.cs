@@ -7,7 +7,7 @@ public class BackAndForthMover : MonoBehaviour {
 
 	public float speed = 0.5f;
 	public int howLong = 3;
-	private Vector3 golimit;
+	private Vector3 target;
 	private Vector3 originalPos;
 
 	// Use this for initialization
@@ -16,7 +16,7 @@ public class BackAndForthMover : MonoBehaviour {
 		originalPos = transform.position;
 		// Far end of travel is limit units along world +Z from the start position, e.g. start z=0,
 		// limit 10 gives z=10.
-		golimit = originalPos + limit * new Vector3(0,0,1);
+		target = originalPos + limit * new Vector3(0,0,1);
 		direct = 1;
 		// Swaps target every howLong seconds, first swap after howLong seconds.
 		InvokeRepeating("changeDir", howLong, howLong);
@@ -24,10 +24,10 @@ public class BackAndForthMover : MonoBehaviour {
 		
 	public void changeDir() {
 		if (direct == 1) {
-			golimit = originalPos;
+			target = originalPos;
 			direct = 2;
 		} else if (direct == 2 ) {
-			golimit = originalPos + limit * new Vector3(0,0,1);
+			target = originalPos + limit * new Vector3(0,0,1);
 			direct = 1;
 		}
 	}
@@ -36,7 +36,7 @@ public class BackAndForthMover : MonoBehaviour {
 		
 		// Moves a fraction of the remaining gap each step, so it slows near the target and may not
 		// reach it before the next swap.
-		transform.position = Vector3.Lerp(transform.position, golimit, Time.deltaTime * 2);
+		transform.position = Vector3.Lerp(transform.position, target, Time.deltaTime * 2);
 	}
 	
 	void OnTriggerEnter(Collider other) {
