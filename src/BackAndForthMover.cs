@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class BackAndForthMover : MonoBehaviour {
 
-	private float direct;
+	private float direction;
 	public float limit = 10;
 
 	public float speed = 0.5f;
@@ -17,18 +17,18 @@ public class BackAndForthMover : MonoBehaviour {
 		// Far end of travel is limit units along world +Z from the start position, e.g. start z=0,
 		// limit 10 gives z=10.
 		target = originalPos + limit * new Vector3(0,0,1);
-		direct = 1;
+		direction = 1;
 		// Swaps target every howLong seconds, first swap after howLong seconds.
 		InvokeRepeating("changeDir", howLong, howLong);
 	}
 		
 	public void changeDir() {
-		if (direct == 1) {
+		if (direction == 1) {
 			target = originalPos;
-			direct = 2;
-		} else if (direct == 2 ) {
+			direction = 2;
+		} else if (direction == 2 ) {
 			target = originalPos + limit * new Vector3(0,0,1);
-			direct = 1;
+			direction = 1;
 		}
 	}
 	
